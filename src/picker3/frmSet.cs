@@ -1972,7 +1972,7 @@ namespace picker3
             this.NUDSecondSM.Enabled = this.chkBoxWatch.Checked;
             this.NUDSecondEH.Enabled = this.chkBoxWatch.Checked;
             this.NUDSecondEM.Enabled = this.chkBoxWatch.Checked;
-            this.chkBox.Enabled = this.chkBoxWatch.Checked;
+            this.chkBox.Enabled = this.chkBoxWatch.Checked && RegKeyConnecting.DirectGetBool("confirmed");
             this.txRss.Enabled = this.chkBox.Checked;
             this.button2.Enabled = this.chkBox.Checked;
         }
