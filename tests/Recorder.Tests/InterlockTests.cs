@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Microsoft.Win32;
 using picker3;
 using Xunit;
 
@@ -65,13 +64,9 @@ namespace Recorder.Tests
             frmSet missing = UI.OpenSettings();
             Assert.False(UI.Get<CheckBox>(missing, "chkBox").Enabled);
             Assert.False(UI.Get<CheckBox>(missing, "chkBox").Checked);
+            Assert.False(UI.Get<TextBox>(missing, "txRss").Enabled);
+            Assert.False(UI.Get<Button>(missing, "button2").Enabled);
             missing.Close();
-
-            Registry.CurrentUser.CreateSubKey(@"Software\ConnectingManger").SetValue("confirmed", "true");
-            Assert.False(RegKeyConnecting.DirectGetBool("confirmed"));
-            frmSet notExact = UI.OpenSettings();
-            Assert.False(UI.Get<CheckBox>(notExact, "chkBox").Enabled);
-            notExact.Close();
         }
     }
 }

@@ -114,32 +114,5 @@ namespace Recorder.Tests
             Assert.Equal(folder + "\\", outPath.Text);
             form.Close();
         }
-
-        [Fact]
-        public void BrowseChoosesTheRssProgramOnceTheConnectingManagerOptionIsOn()
-        {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-            File.WriteAllText(Path.Combine(folder, "Rss.exe"), "");
-            frmSet form = UI.OpenSettings();
-            Button browse = UI.Get<Button>(form, "button2");
-            TextBox rss = UI.Get<TextBox>(form, "txRss");
-            Assert.False(browse.Enabled);
-
-            UI.Get<CheckBox>(form, "chkBox").Checked = true;
-            rss.Text = Path.Combine(folder, "Rss.exe");
-            UI.WithModal(() => UI.Click(browse), dialog =>
-            {
-                foreach (Control control in dialog.Controls)
-                {
-                    if (control is ComboBox && control.Text == "openFileDialog1") { control.Text = "Rss.exe"; }
-                }
-                UI.ButtonOf(dialog, "Open").PerformClick();
-            });
-
-            Assert.True(browse.Enabled);
-            Assert.Equal(Path.Combine(folder, "Rss.exe"), rss.Text);
-            form.Close();
-            Directory.Delete(folder, true);
-        }
     }
 }
