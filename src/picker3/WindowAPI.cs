@@ -233,21 +233,29 @@ namespace picker3
             if (hWnd != IntPtr.Zero)
             {
                 IntPtr hDC = GetDC(hWnd);
-                int pixel = GetPixel(hDC, px, py);
+                try
+                {
+                    int pixel = GetPixel(hDC, px, py);
 
-                RECT rect;
-                GetWindowRect(hWnd, out rect);
-                Bitmap bitmap = new Bitmap(rect.right - rect.left, rect.bottom - rect.top);
-                Graphics graphics = Graphics.FromImage(bitmap);
-                IntPtr hBitmapDC = graphics.GetHdc();
-                // CAPTUREBLT includes layered windows in the copy.
-                BitBlt(hBitmapDC, 0, 0, bitmap.Width, bitmap.Height, hDC, 0, 0, SRCCOPY | CAPTUREBLT);
-                graphics.ReleaseHdc(hBitmapDC);
-                graphics.Dispose();
-                bitmap.GetPixel(px, py);
+                    RECT rect;
+                    GetWindowRect(hWnd, out rect);
+                    using (Bitmap bitmap = new Bitmap(rect.right - rect.left, rect.bottom - rect.top))
+                    {
+                        Graphics graphics = Graphics.FromImage(bitmap);
+                        IntPtr hBitmapDC = graphics.GetHdc();
+                        // CAPTUREBLT includes layered windows in the copy.
+                        BitBlt(hBitmapDC, 0, 0, bitmap.Width, bitmap.Height, hDC, 0, 0, SRCCOPY | CAPTUREBLT);
+                        graphics.ReleaseHdc(hBitmapDC);
+                        graphics.Dispose();
+                        bitmap.GetPixel(px, py);
+                    }
 
-                color = Color.FromArgb(pixel & 0xFF, (pixel & 0xFF00) >> 8, (pixel & 0xFF0000) >> 16);
-                ReleaseDC(hWnd, hDC);
+                    color = Color.FromArgb(pixel & 0xFF, (pixel & 0xFF00) >> 8, (pixel & 0xFF0000) >> 16);
+                }
+                finally
+                {
+                    ReleaseDC(hWnd, hDC);
+                }
             }
             return color;
         }

@@ -1868,8 +1868,9 @@ namespace picker3
                 sendMessage.TextBody = body;
                 sendMessage.Send();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Assembly.GetExecutingAssembly().GetName().Name + "　エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
