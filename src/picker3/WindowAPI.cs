@@ -14,12 +14,12 @@ namespace picker3
     {
         private const int SW_RESTORE = 9;
         public const int WM_CLOSE = 16;
-        public const int WM_LBUTTONUP = 514;
+        public const int WM_LBUTTONUP = 0x0202;
         public const int WM_SHOWWINDOW = 24;
         public const int SW_HIDE = 0;
         public const int SW_SHOWNA = 8;
-        private const int SRCCOPY = 13369376;
-        private const int CAPTUREBLT = 1073741824;
+        private const int SRCCOPY = 0x00CC0020;
+        private const int CAPTUREBLT = 0x40000000;
 
         private static int SLEEP_TIME = 50;
         /// <summary>
