@@ -27,7 +27,7 @@ namespace picker3
         /// back only through shared state.
         /// </summary>
         private static IntPtr hTopLevel = IntPtr.Zero;
-        private static IntPtr hToolMenu = IntPtr.Zero;
+        private static IntPtr hChildWindow = IntPtr.Zero;
         private static string sParentTitle = "";
         private static string sChildTitle = "";
 
@@ -180,7 +180,7 @@ namespace picker3
 
         public IntPtr GetChildWindowHandle(IntPtr hTopLevel, string childWindowTitle, int timeout)
         {
-            hToolMenu = IntPtr.Zero;
+            hChildWindow = IntPtr.Zero;
             int elapsed = 0;
             sChildTitle = childWindowTitle;
 
@@ -189,9 +189,9 @@ namespace picker3
                 EnumChildWindows(hTopLevel, new EnumerateChildWindowsCallback(EnumerateChildWindows), 0);
                 System.Threading.Thread.Sleep(SLEEP_TIME);
                 elapsed += SLEEP_TIME;
-            } while (elapsed < timeout && hToolMenu == IntPtr.Zero);
+            } while (elapsed < timeout && hChildWindow == IntPtr.Zero);
 
-            return hToolMenu;
+            return hChildWindow;
         }
 
         /// <summary>
@@ -202,11 +202,11 @@ namespace picker3
         {
             if (hTopLevel != IntPtr.Zero)
             {
-                hToolMenu = GetChildWindowHandle(hTopLevel, childWindowTitle, timeout);
-                if (hToolMenu != IntPtr.Zero)
+                hChildWindow = GetChildWindowHandle(hTopLevel, childWindowTitle, timeout);
+                if (hChildWindow != IntPtr.Zero)
                 {
                     RECT rect;
-                    GetWindowRect(hToolMenu, out rect);
+                    GetWindowRect(hChildWindow, out rect);
                     int x = rect.right;
                     int y = rect.bottom;
                     return new EPoint() { point = new Point(x, y), isValid = true };
@@ -283,7 +283,7 @@ namespace picker3
             string text = title.ToString();
             if (text == sChildTitle)
             {
-                hToolMenu = hWnd;
+                hChildWindow = hWnd;
                 return 0;
             }
             return 1;
